@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace dev_kiots
 {
@@ -188,5 +189,24 @@ namespace dev_kiots
         }
 
         
+    }
+
+    public static class myNum
+    {
+        /// <summary>
+        /// Money text with vi-VN grouping, whatever the thread's culture: 21675 gives "21.675".
+        /// </summary>
+        public static string ToMoneyCulture2(int value)
+        {
+            return value.ToString("N0", CultureInfo.GetCultureInfo("vi-VN"));
+        }
+    }
+
+    public static class Etxs
+    {
+        public static string XuatDate(DateTime date)
+        {
+            return date.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+        }
     }
 }

@@ -1,0 +1,13 @@
+namespace dev_kiots
+{
+    using System;
+    using System.Collections.Generic;
+    
+    public partial class CTDinhKem
+    {
+        public int ID { get; set; }
+        public int IDHoaDon { get; set; }
+    
+        public virtual HoaDon HoaDon { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace dev_kiots
+{
+    using System;
+    using System.Collections.Generic;
+    
+    public partial class Config
+    {
+        public int ID { get; set; }
+        public string StoreName { get; set; }
+        public string AppName { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace dev_kiots
+{
+    using System;
+    using System.Collections.Generic;
+    
+    public partial class Da
+    {
+        public int ID { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace dev_kiots.MDI
+{
+    public class frmQLDanhMuc : DevExpress.XtraEditors.XtraForm
+    {
+    }
+}

@@ -1,0 +1,284 @@
+// Stand-in for the commercial DevExpress WinForms library (XtraBars ribbon, tabbed MDI, XtraForm),
+// which no registry serves. Only the members that dev_kiots calls, built on plain WinForms: the
+// ribbon shows its first page with its groups and buttons, a click raises ItemClick, Enabled and
+// Minimized take effect; the tabbed MDI manager shows each MDI child as a tab.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+
+namespace DevExpress.Utils
+{
+    public enum DefaultBoolean { Default, True, False }
+
+    public class AppearanceOptions
+    {
+        public bool UseFont { get; set; }
+        public bool UseForeColor { get; set; }
+    }
+
+    public class AppearanceObject
+    {
+        public Font Font { get; set; }
+        public Color ForeColor { get; set; }
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public class XtraForm : Form { }
+}
+
+namespace DevExpress.XtraBars
+{
+    public enum BarButtonStyle { Default, DropDown, Check }
+
+    public class ItemClickEventArgs : EventArgs
+    {
+        public ItemClickEventArgs(BarItem item) { Item = item; }
+        public BarItem Item { get; private set; }
+    }
+
+    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
+
+    public class BarManager
+    {
+        public bool UseF10KeyForMenu { get; set; }
+    }
+
+    public class BarItem
+    {
+        internal readonly List<Button> Buttons = new List<Button>();
+        string caption;
+        Image glyph;
+        bool enabled = true;
+
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public string Caption { get { return caption; } set { caption = value; Refresh(); } }
+        public Image Glyph { get { return glyph; } set { glyph = value; Refresh(); } }
+        public bool Enabled { get { return enabled; } set { enabled = value; Refresh(); } }
+        public event ItemClickEventHandler ItemClick;
+
+        public void PerformClick()
+        {
+            if (enabled && ItemClick != null)
+                ItemClick(this, new ItemClickEventArgs(this));
+        }
+
+        internal void Refresh()
+        {
+            foreach (var b in Buttons)
+            {
+                b.Text = caption;
+                b.Image = glyph;
+                b.Enabled = enabled;
+            }
+        }
+    }
+
+    public class BarButtonItem : BarItem
+    {
+        public bool ActAsDropDown { get; set; }
+        public bool AllowDrawArrow { get; set; }
+        public BarButtonStyle ButtonStyle { get; set; }
+        public PopupMenu DropDownControl { get; set; }
+    }
+
+    public class PopupMenu : Component, ISupportInitialize
+    {
+        public string Name { get; set; }
+        public Ribbon.RibbonControl Ribbon { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    public enum RibbonControlStyle { Default, OfficeUniversal }
+
+    public class RibbonMiniToolbar { }
+
+    public class BackstageViewClientControl : Control { }
+
+    public class BackstageViewTabItem
+    {
+        public string Name { get; set; }
+        public bool Selected { get; set; }
+        public Control ContentControl { get; set; }
+    }
+
+    public class RibbonPageGroup
+    {
+        public string Name { get; set; }
+        public string Text { get; set; }
+        public List<BarItem> ItemLinks { get; } = new List<BarItem>();
+    }
+
+    public class RibbonPage
+    {
+        internal Label Header;
+        string text;
+        public string Name { get; set; }
+        public string KeyTip { get; set; }
+        public string Text { get { return text; } set { text = value; if (Header != null) Header.Text = value; } }
+        public List<RibbonPageGroup> Groups { get; } = new List<RibbonPageGroup>();
+    }
+
+    public class RibbonForm : XtraEditors.XtraForm
+    {
+        public RibbonControl Ribbon { get; set; }
+        public Utils.DefaultBoolean AllowFormGlass { get; set; }
+    }
+
+    /// <summary>Shows the first page: its caption as a header, then each group with its buttons.</summary>
+    public class RibbonControl : Control, ISupportInitialize
+    {
+        readonly FlowLayoutPanel body = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
+        bool minimized;
+
+        public RibbonControl()
+        {
+            Dock = DockStyle.Top;
+            Height = 122;
+        }
+
+        public BarButtonItem ExpandCollapseItem { get; } = new BarButtonItem();
+        public List<BarItem> Items { get; } = new List<BarItem>();
+        public List<RibbonPage> Pages { get; } = new List<RibbonPage>();
+        public List<RibbonMiniToolbar> MiniToolbars { get; } = new List<RibbonMiniToolbar>();
+        public BarManager Manager { get; } = new BarManager();
+        public int MaxItemId { get; set; }
+        public string AutoSaveLayoutToXmlPath { get; set; }
+        public RibbonControlStyle RibbonStyle { get; set; }
+        public Utils.DefaultBoolean ShowExpandCollapseButton { get; set; }
+
+        /// <summary>A collapsed ribbon shows only its page header; a click on the header toggles it.</summary>
+        public bool Minimized
+        {
+            get { return minimized; }
+            set { minimized = value; body.Visible = !value; Height = value ? 26 : 122; }
+        }
+
+        public void SetPopupContextMenu(Control control, PopupMenu menu) { }
+        public void BeginInit() { }
+
+        public void EndInit()
+        {
+            Controls.Clear();
+            Controls.Add(body);
+            foreach (var page in Pages.Take(1))
+            {
+                page.Header = new Label { Dock = DockStyle.Top, Height = 26, Text = page.Text, Font = new Font(Font, FontStyle.Bold) };
+                page.Header.Click += (s, e) => Minimized = !Minimized;
+                Controls.Add(page.Header);
+                foreach (var group in page.Groups)
+                {
+                    var box = new GroupBox { Text = group.Text, Size = new Size(group.ItemLinks.Count * 76 + 12, 90) };
+                    var row = new FlowLayoutPanel { Location = new Point(3, 16), AutoSize = true, WrapContents = false };
+                    foreach (var item in group.ItemLinks)
+                    {
+                        var button = new Button { Size = new Size(70, 60), TextImageRelation = TextImageRelation.ImageAboveText };
+                        button.Click += (s, e) => item.PerformClick();
+                        item.Buttons.Add(button);
+                        item.Refresh();
+                        row.Controls.Add(button);
+                    }
+                    box.Controls.Add(row);
+                    body.Controls.Add(box);
+                }
+            }
+        }
+    }
+}
+
+namespace DevExpress.XtraTab
+{
+    public enum ClosePageButtonShowMode { Default, InActiveTabPageAndTabControlHeader }
+
+    public class PageAppearance
+    {
+        public Utils.AppearanceObject Header { get; } = new Utils.AppearanceObject();
+        public Utils.AppearanceObject HeaderActive { get; } = new Utils.AppearanceObject();
+    }
+}
+
+namespace DevExpress.XtraTabbedMdi
+{
+    /// <summary>One tab per open MDI child, each child filling the client area; choosing a tab
+    /// brings its child forward.</summary>
+    public class XtraTabbedMdiManager : Component, ISupportInitialize
+    {
+        readonly TabControl tabs = new TabControl { Dock = DockStyle.Top, Height = 26, DrawMode = TabDrawMode.OwnerDrawFixed };
+        Form mdiParent;
+
+        public XtraTabbedMdiManager()
+        {
+            tabs.DrawItem += DrawTab;
+            tabs.SelectedIndexChanged += (s, e) =>
+            {
+                var child = tabs.SelectedTab == null ? null : (Form)tabs.SelectedTab.Tag;
+                if (child != null && mdiParent.ActiveMdiChild != child)
+                    child.Activate();
+                SelectedPageChanged?.Invoke(this, EventArgs.Empty);
+            };
+        }
+
+        public XtraTab.PageAppearance AppearancePage { get; } = new XtraTab.PageAppearance();
+        public XtraTab.ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
+        public Utils.DefaultBoolean ShowFloatingDropHint { get; set; }
+        public Utils.DefaultBoolean UseDocumentSelector { get; set; }
+        public Utils.DefaultBoolean UseFormIconAsPageImage { get; set; }
+        public event EventHandler SelectedPageChanged;
+
+        public Form MdiParent
+        {
+            get { return mdiParent; }
+            set
+            {
+                mdiParent = value;
+                mdiParent.Controls.Add(tabs);
+                mdiParent.MdiChildActivate += (s, e) => Sync();
+            }
+        }
+
+        public void BeginInit() { }
+
+        public void EndInit()
+        {
+            tabs.Font = AppearancePage.Header.Font ?? tabs.Font;
+            // The MDI client fills what the ribbon and the tab strip leave.
+            foreach (var client in mdiParent.Controls.OfType<MdiClient>())
+                client.BringToFront();
+        }
+
+        void Sync()
+        {
+            foreach (var child in mdiParent.MdiChildren)
+            {
+                if (tabs.TabPages.Cast<TabPage>().Any(p => p.Tag == child))
+                    continue;
+                var page = new TabPage(child.Text) { Tag = child };
+                child.FormBorderStyle = FormBorderStyle.None;
+                child.Dock = DockStyle.Fill;
+                child.FormClosed += (s, e) => tabs.TabPages.Remove(page);
+                tabs.TabPages.Add(page);
+            }
+            var active = tabs.TabPages.Cast<TabPage>().FirstOrDefault(p => p.Tag == mdiParent.ActiveMdiChild);
+            if (active != null)
+                tabs.SelectedTab = active;
+        }
+
+        void DrawTab(object sender, DrawItemEventArgs e)
+        {
+            var look = e.Index == tabs.SelectedIndex ? AppearancePage.HeaderActive : AppearancePage.Header;
+            var color = look.Options.UseForeColor ? look.ForeColor : SystemColors.ControlText;
+            TextRenderer.DrawText(e.Graphics, tabs.TabPages[e.Index].Text, look.Font ?? tabs.Font, e.Bounds, color);
+        }
+    }
+}
