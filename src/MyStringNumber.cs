@@ -24,12 +24,12 @@ namespace dev_kiots
             }
         }
         /// <summary>
-        /// Two decimals only when the fraction reaches 0.01: 12.5 gives "12.50" and 12.004 gives
-        /// "12". A negative fraction never passes the test, so negatives print as whole numbers.
+        /// Two decimals only when the fraction reaches 0.01 either side of zero: 12.5 gives "12.50",
+        /// -12.5 gives "-12.50" and 12.004 gives "12".
         /// </summary>
         public static string ToMoneyStr(this decimal value)
         {
-            if ((int)((value % 1) * 100) > 0)
+            if ((int)((value % 1) * 100) != 0)
                 return value.ToString("N2");
             else
                 return value.ToString("N0");
@@ -41,7 +41,7 @@ namespace dev_kiots
         {
             if (value == null)
                 return "-";
-            if ((int)((value % 1) * 100) > 0)
+            if ((int)((value % 1) * 100) != 0)
                 return value.Value.ToString("N2");
             else
                 return value.Value.ToString("N0");
@@ -76,8 +76,8 @@ namespace dev_kiots
             try
             {
                 string str2 = "";
-                // Rounds to whole đồng. Decimal rounding here goes to even, so 2.5 reads as two.
-                total = Math.Round(total, 0);
+                // Rounds to whole đồng, half away from zero as ToString("N0") does: 2.5 reads as three.
+                total = Math.Round(total, 0, MidpointRounding.AwayFromZero);
                 string[] strArray = new[] { "không", "một", "hai", "ba", "bốn", "năm", "sáu", "bảy", "tám", "chín" };
                 string[] strArray2 = new[] { "lẻ", "mốt", "", "", "", "lăm" };
                 // Scale word by digit position: thousand at 3, million at 6, billion at 9, then
@@ -159,7 +159,7 @@ namespace dev_kiots
                         }
                     }
                     // Words after the first are joined by ", ". Commas after lẻ, mươi, trăm and
-                    // mười are removed when the text is returned.
+                    // mười are removed before the first letter is capitalised.
                     str2 = str2 + ((str2 == "") ? " " : ", ") + strArray[iArray[i]];
                     str2 = str2 + " " + (((i % 3) == 0) ? strArray3[i] : strArray3[i % 3]);
                 }
@@ -170,6 +170,7 @@ namespace dev_kiots
                     str2 += " đồng";
                 else
                     str2 += "đồng";
+                str2 = str2.Replace("lẻ,", "lẻ").Replace("mươi,", "mươi").Replace("trăm,", "trăm").Replace("mười,", "mười");
                 // The text starts with a space, so upper-casing two characters capitalises the
                 // first letter.
                 if (str2.Length > 2)
@@ -180,7 +181,7 @@ namespace dev_kiots
                     str2 = strTmp + str2;
                 }
 
-                return str + str2.Trim().Replace("lẻ,", "lẻ").Replace("mươi,", "mươi").Replace("trăm,", "trăm").Replace("mười,", "mười");
+                return str + str2.Trim();
             }
             catch
             {

@@ -32,7 +32,9 @@ namespace dev_kiots.Tests
             {
                 main = (Form1)f;
                 inside?.Invoke(main);
-                main.Close();
+                // A main window hidden by Đăng xuất is left for the program to close.
+                if (main.Visible)
+                    main.Close();
             });
             login.Dispose();
             return main;
