@@ -58,6 +58,30 @@ namespace dev_kiots.Tests
             Find(root, name).Text = text;
         }
 
+        public static T Db<T>(Func<kiot_dbEntities, T> query)
+        {
+            using (var db = new kiot_dbEntities())
+                return query(db);
+        }
+
+        /// <summary>Logs in as admin and opens a screen with its ribbon button.</summary>
+        public static void Screen<T>(string menu, Action<T> act) where T : Form
+        {
+            LoginTests.LogIn("admin", "admin", main =>
+            {
+                Get<DevExpress.XtraBars.BarButtonItem>(main, menu).PerformClick();
+                act((T)main.ActiveMdiChild);
+            });
+        }
+
+        /// <summary>Makes the grid row whose item has this ID the current one.</summary>
+        public static void Pick(Control root, string grid, int id)
+        {
+            var g = (DataGridView)Find(root, grid);
+            var row = g.Rows.Cast<DataGridViewRow>().Single(r => (int)r.DataBoundItem.GetType().GetProperty("ID").GetValue(r.DataBoundItem) == id);
+            g.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
         public static void Click(Control root, string name)
         {
             ((Button)Find(root, name)).PerformClick();

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace dev_kiots.Utils
@@ -21,6 +22,32 @@ namespace dev_kiots.Utils
                 o.Width = 200;
             bang.Controls.Add(o);
             return o;
+        }
+
+        public static DataGridView Luoi(Control cha, string ten)
+        {
+            var luoi = new DataGridView
+            {
+                Name = ten, Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, MultiSelect = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill
+            };
+            cha.Controls.Add(luoi);
+            return luoi;
+        }
+
+        /// <summary>
+        /// Binds the rows and shows only the columns named in cot, as pairs of property and caption.
+        /// </summary>
+        public static void Nap(this DataGridView luoi, object dong, params string[] cot)
+        {
+            luoi.DataSource = dong;
+            foreach (DataGridViewColumn c in luoi.Columns)
+            {
+                int i = Array.IndexOf(cot, c.DataPropertyName);
+                c.Visible = i >= 0 && i % 2 == 0;
+                if (c.Visible)
+                    c.HeaderText = cot[i + 1];
+            }
         }
     }
 }

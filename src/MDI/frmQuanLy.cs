@@ -1,0 +1,116 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using dev_kiots.Utils;
+
+namespace dev_kiots.MDI
+{
+    /// <summary>
+    /// What the management screens share: the list of rows, the fields of one row, and Thêm / Sửa /
+    /// Xóa / Lưu. Each screen says how its rows are listed, shown, saved and deleted; a save or a
+    /// delete returns a message when it is refused.
+    /// </summary>
+    public abstract class frmQuanLy<T> : DevExpress.XtraEditors.XtraForm where T : class
+    {
+        protected TableLayoutPanel bang;
+        protected DataGridView grid;
+        protected enum_to_do todo;
+        protected int id;
+        protected PictureBox picAnh;
+
+        protected frmQuanLy(string tieude)
+        {
+            Text = tieude;
+            grid = myForm.Luoi(this, "grid");
+            bang = myForm.Bang(this, DockStyle.Right);
+            var nut = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
+            Controls.Add(nut);
+            Nut(nut, "btnThem", "Thêm", () => { todo = enum_to_do.Them; HienThi(null); });
+            Nut(nut, "btnSua", "Sửa", () =>
+            {
+                if (Chon == null)
+                    return;
+                todo = enum_to_do.Sua;
+                id = (int)typeof(T).GetProperty("ID").GetValue(Chon);
+                HienThi(Chon);
+            });
+            Nut(nut, "btnXoa", "Xóa", () =>
+            {
+                if (Chon != null)
+                    Ghi(db => Xoa(db, (int)typeof(T).GetProperty("ID").GetValue(Chon)));
+            });
+            Nut(nut, "btnLuu", "Lưu", () => Ghi(Luu));
+            Load += (s, e) => NapLai();
+        }
+
+        protected T Chon { get { return grid.CurrentRow == null ? null : grid.CurrentRow.DataBoundItem as T; } }
+
+        private static void Nut(Control cha, string ten, string chu, Action viec)
+        {
+            var b = new Button { Name = ten, Text = chu };
+            b.Click += (s, e) => viec();
+            cha.Controls.Add(b);
+        }
+
+        private void Ghi(Func<kiot_dbEntities, string> viec)
+        {
+            using (var db = new kiot_dbEntities())
+            {
+                string loi = viec(db);
+                if (loi != null)
+                {
+                    MessageBox.Show(loi);
+                    return;
+                }
+                db.SaveChanges();
+            }
+            NapLai();
+        }
+
+        protected void NapLai()
+        {
+            using (var db = new kiot_dbEntities())
+            {
+                // Plain objects, with no lazy loading once the context is gone.
+                db.Configuration.ProxyCreationEnabled = false;
+                LayDanhSach(db);
+            }
+        }
+
+        /// <summary>Adds an image field whose picture comes from a file.</summary>
+        protected void ThemAnh()
+        {
+            picAnh = bang.Dong("Ảnh", new PictureBox { Name = "picAnh", Height = 64, SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle });
+            var chon = bang.Dong("", new Button { Text = "Chọn ảnh..." });
+            chon.Click += (s, e) =>
+            {
+                using (var dlg = new OpenFileDialog { Filter = "Ảnh|*.png;*.jpg;*.jpeg;*.bmp;*.gif" })
+                    if (dlg.ShowDialog() == DialogResult.OK)
+                        picAnh.Image = Image.FromFile(dlg.FileName);
+            };
+        }
+
+        protected Image DocAnh(byte[] anh)
+        {
+            return anh == null ? null : Image.FromStream(new MemoryStream(anh));
+        }
+
+        protected byte[] LayAnh()
+        {
+            if (picAnh.Image == null)
+                return null;
+            using (var ms = new MemoryStream())
+            {
+                picAnh.Image.Save(ms, ImageFormat.Png);
+                return ms.ToArray();
+            }
+        }
+
+        protected abstract void LayDanhSach(kiot_dbEntities db);
+        protected abstract void HienThi(T dong);
+        protected abstract string Luu(kiot_dbEntities db);
+        protected abstract string Xoa(kiot_dbEntities db, int id);
+    }
+}
