@@ -1,8 +1,5 @@
 namespace dev_kiots
 {
-    using System;
-    using System.Collections.Generic;
-    
     public partial class CTHoadon
     {
         public int ID { get; set; }

@@ -1,7 +1,6 @@
-// Stand-in for the commercial DevExpress WinForms library (XtraBars ribbon, tabbed MDI, XtraForm),
-// which no registry serves. Only the members that dev_kiots calls, built on plain WinForms: the
-// ribbon shows its first page with its groups and buttons, a click raises ItemClick, Enabled and
-// Minimized take effect; the tabbed MDI manager shows each MDI child as a tab.
+// Stand-in for the DevExpress WinForms library, which no registry serves: only the members that
+// dev_kiots calls, on plain WinForms. The ribbon shows its first page, its groups and buttons; the
+// tabbed MDI manager shows each MDI child as a tab.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -12,7 +11,7 @@ using DevExpress.XtraBars;
 
 namespace DevExpress.Utils
 {
-    public enum DefaultBoolean { Default, True, False }
+    public enum DefaultBoolean { True, False }
 
     public class AppearanceOptions
     {
@@ -35,13 +34,9 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraBars
 {
-    public enum BarButtonStyle { Default, DropDown, Check }
+    public enum BarButtonStyle { DropDown }
 
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item) { Item = item; }
-        public BarItem Item { get; private set; }
-    }
+    public class ItemClickEventArgs : EventArgs { }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
@@ -67,7 +62,7 @@ namespace DevExpress.XtraBars
         public void PerformClick()
         {
             if (enabled && ItemClick != null)
-                ItemClick(this, new ItemClickEventArgs(this));
+                ItemClick(this, new ItemClickEventArgs());
         }
 
         internal void Refresh()
@@ -100,7 +95,7 @@ namespace DevExpress.XtraBars
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    public enum RibbonControlStyle { Default, OfficeUniversal }
+    public enum RibbonControlStyle { OfficeUniversal }
 
     public class RibbonMiniToolbar { }
 
@@ -136,7 +131,6 @@ namespace DevExpress.XtraBars.Ribbon
         public Utils.DefaultBoolean AllowFormGlass { get; set; }
     }
 
-    /// <summary>Shows the first page: its caption as a header, then each group with its buttons.</summary>
     public class RibbonControl : Control, ISupportInitialize
     {
         readonly FlowLayoutPanel body = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
@@ -158,7 +152,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControlStyle RibbonStyle { get; set; }
         public Utils.DefaultBoolean ShowExpandCollapseButton { get; set; }
 
-        /// <summary>A collapsed ribbon shows only its page header; a click on the header toggles it.</summary>
+        /// <summary>A collapsed ribbon shows only its page header; a click on it toggles.</summary>
         public bool Minimized
         {
             get { return minimized; }
@@ -199,7 +193,7 @@ namespace DevExpress.XtraBars.Ribbon
 
 namespace DevExpress.XtraTab
 {
-    public enum ClosePageButtonShowMode { Default, InActiveTabPageAndTabControlHeader }
+    public enum ClosePageButtonShowMode { InActiveTabPageAndTabControlHeader }
 
     public class PageAppearance
     {
@@ -210,16 +204,13 @@ namespace DevExpress.XtraTab
 
 namespace DevExpress.XtraTabbedMdi
 {
-    /// <summary>One tab per open MDI child, each child filling the client area; choosing a tab
-    /// brings its child forward.</summary>
     public class XtraTabbedMdiManager : Component, ISupportInitialize
     {
-        readonly TabControl tabs = new TabControl { Dock = DockStyle.Top, Height = 26, DrawMode = TabDrawMode.OwnerDrawFixed };
+        readonly TabControl tabs = new TabControl { Dock = DockStyle.Top, Height = 26 };
         Form mdiParent;
 
         public XtraTabbedMdiManager()
         {
-            tabs.DrawItem += DrawTab;
             tabs.SelectedIndexChanged += (s, e) =>
             {
                 var child = tabs.SelectedTab == null ? null : (Form)tabs.SelectedTab.Tag;
@@ -251,7 +242,7 @@ namespace DevExpress.XtraTabbedMdi
 
         public void EndInit()
         {
-            tabs.Font = AppearancePage.Header.Font ?? tabs.Font;
+            tabs.Font = AppearancePage.HeaderActive.Font ?? tabs.Font;
             // The MDI client fills what the ribbon and the tab strip leave.
             foreach (var client in mdiParent.Controls.OfType<MdiClient>())
                 client.BringToFront();
@@ -272,13 +263,6 @@ namespace DevExpress.XtraTabbedMdi
             var active = tabs.TabPages.Cast<TabPage>().FirstOrDefault(p => p.Tag == mdiParent.ActiveMdiChild);
             if (active != null)
                 tabs.SelectedTab = active;
-        }
-
-        void DrawTab(object sender, DrawItemEventArgs e)
-        {
-            var look = e.Index == tabs.SelectedIndex ? AppearancePage.HeaderActive : AppearancePage.Header;
-            var color = look.Options.UseForeColor ? look.ForeColor : SystemColors.ControlText;
-            TextRenderer.DrawText(e.Graphics, tabs.TabPages[e.Index].Text, look.Font ?? tabs.Font, e.Bounds, color);
         }
     }
 }

@@ -45,11 +45,8 @@ namespace dev_kiots.Tests
         {
             Form1 main = LogIn("admin", "admin", f =>
             {
-                using (var db = new kiot_dbEntities())
-                {
-                    var conf = db.Configs.First();
-                    Assert.Equal(conf.StoreName + "-" + conf.AppName, f.Text);
-                }
+                var conf = UI.Db(db => db.Configs.First());
+                Assert.Equal(conf.StoreName + "-" + conf.AppName, f.Text);
                 var admin = mySessions.user;
                 Assert.Equal(admin.Role + ": " + admin.FullName + " [admin]", UI.Get<DevExpress.XtraBars.Ribbon.RibbonPage>(f, "tab_1").Text);
                 Assert.True(UI.Get<BarButtonItem>(f, "menu_qlnhanvien").Enabled);

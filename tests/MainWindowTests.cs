@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraBars;
 using dev_kiots.MDI;
 using Xunit;
 
@@ -8,19 +7,14 @@ namespace dev_kiots.Tests
 {
     public class MainWindowTests
     {
-        static void Press(Form1 main, string item)
-        {
-            UI.Get<BarButtonItem>(main, item).PerformClick();
-        }
-
         [Fact]
         public void Ribbon_buttons_open_each_screen_once_as_a_tab()
         {
             LoginTests.LogIn("admin", "admin", main =>
             {
-                Press(main, "menu_ban");
-                Press(main, "menu_hoadon");
-                Press(main, "menu_ban");
+                UI.Open(main, "menu_ban");
+                UI.Open(main, "menu_hoadon");
+                UI.Open(main, "menu_ban");
                 Assert.Equal(2, main.MdiChildren.Length);
                 Assert.IsType<frmQLBan>(main.ActiveMdiChild);
                 Assert.True(main.KT_Active_MDI(new frmHoaDon()));
@@ -39,13 +33,13 @@ namespace dev_kiots.Tests
             Assert.NotNull(LoginTests.LogIn(code, "cu"));
             var frm = new frmChangePassword();
             frm.Show();
-            foreach (var t in new[] { new[] { "sai", "moi", "moi" }, new[] { "cu", "moi", "khac" }, new[] { "cu", "", "" }, new[] { "cu", "moi", "moi" } })
+            foreach (var t in new[] { "sai moi moi", "cu moi khac", "cu  ", "cu moi moi" })
             {
-                UI.Type(frm, "txtOld", t[0]);
-                UI.Type(frm, "txtNew", t[1]);
-                UI.Type(frm, "txtConfirm", t[2]);
-                UI.Run(() => UI.Click(frm, "btnSave"));
-                Assert.Single(UI.Messages);
+                var field = t.Split(' ');
+                UI.Type(frm, "txtOld", field[0]);
+                UI.Type(frm, "txtNew", field[1]);
+                UI.Type(frm, "txtConfirm", field[2]);
+                UI.ClickForMessage(frm, "btnSave");
             }
             Assert.True(frm.IsDisposed || !frm.Visible);
             Assert.Null(LoginTests.LogIn(code, "cu"));
@@ -57,7 +51,7 @@ namespace dev_kiots.Tests
         {
             Form second = null;
             // Returns only once the program has closed the hidden main window.
-            LoginTests.LogIn("admin", "admin", main => UI.Run(() => Press(main, "menu_dangxuat"), login =>
+            LoginTests.LogIn("admin", "admin", main => UI.Run(() => UI.Open(main, "menu_dangxuat"), login =>
             {
                 Assert.False(main.Visible);
                 UI.Type(login, "txtUser", "admin");
@@ -69,7 +63,7 @@ namespace dev_kiots.Tests
             {
                 bool closing = false;
                 main.FormClosing += (s, e) => closing = true;
-                Press(main, "menu_logout");
+                UI.Open(main, "menu_logout");
                 Assert.True(closing);
             });
         }

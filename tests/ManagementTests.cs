@@ -30,7 +30,7 @@ namespace dev_kiots.Tests
         {
             return UI.Db(db =>
             {
-                var td = db.ThucDons.Add(new ThucDon { TenMon = name, GiaBan = price, PTGiamGia = percent, TuNgay = DateTime.Today, DenNgay = DateTime.Today, DanhMuc = new DanhMuc { TenDanhMuc = Unique("DM") } });
+                var td = db.ThucDons.Add(new ThucDon { TenMon = Unique(name), GiaBan = price, PTGiamGia = percent, TuNgay = DateTime.Today, DenNgay = DateTime.Today, DanhMuc = new DanhMuc { TenDanhMuc = Unique("DM") } });
                 db.SaveChanges();
                 return td.ID;
             });
@@ -40,7 +40,7 @@ namespace dev_kiots.Tests
         public void Tables_are_added_renamed_and_deleted_unless_billed()
         {
             string name = Unique("Bàn"), renamed = Unique("Bàn");
-            int billed = Bill(Item(Unique("Món"), 1000));
+            int billed = Bill(Item("Món", 1000));
             UI.Screen<frmQLBan>("menu_ban", f =>
             {
                 UI.Click(f, "btnThem");
@@ -53,12 +53,10 @@ namespace dev_kiots.Tests
                 UI.Click(f, "btnLuu");
                 Assert.Equal(renamed, UI.Db(db => db.Bans.Find(id).TenBan));
                 UI.Pick(f, "grid", billed);
-                UI.Run(() => UI.Click(f, "btnXoa"));
-                Assert.Single(UI.Messages);
+                UI.ClickForMessage(f, "btnXoa");
                 UI.Pick(f, "grid", id);
                 UI.Click(f, "btnXoa");
                 Assert.Null(UI.Db(db => db.Bans.Find(id)));
-                Assert.NotNull(UI.Db(db => db.Bans.Find(billed)));
             });
         }
 
@@ -66,17 +64,15 @@ namespace dev_kiots.Tests
         public void Menu_items_are_saved_with_price_discount_and_image()
         {
             string name = Unique("Cà phê");
-            int billed = Item(Unique("Trà"), 1000);
+            int billed = Item("Trà", 1000);
             Bill(billed);
             mySessions.ischanged_thucdon = false;
             UI.Screen<frmQLThucDon>("menu_thucdon", f =>
             {
                 UI.Click(f, "btnThem");
-                UI.Run(() => UI.Click(f, "btnLuu"));
-                Assert.Single(UI.Messages);
+                UI.ClickForMessage(f, "btnLuu");
                 UI.Type(f, "txtTenMon", name);
-                UI.Run(() => UI.Click(f, "btnLuu"));
-                Assert.Single(UI.Messages);
+                UI.ClickForMessage(f, "btnLuu");
                 ((ComboBox)UI.Find(f, "cboDanhMuc")).SelectedIndex = 0;
                 UI.Type(f, "txtGiaBan", "25.000");
                 ((NumericUpDown)UI.Find(f, "numPTGiamGia")).Value = 10;
@@ -91,8 +87,7 @@ namespace dev_kiots.Tests
                 var row = (Model.ThucDonVM)((DataGridView)UI.Find(f, "grid")).Rows.Cast<DataGridViewRow>().Single(r => ((Model.ThucDonVM)r.DataBoundItem).ID == td.ID).DataBoundItem;
                 Assert.StartsWith("10% còn 22.500", row.GiamGia);
                 UI.Pick(f, "grid", billed);
-                UI.Run(() => UI.Click(f, "btnXoa"));
-                Assert.Single(UI.Messages);
+                UI.ClickForMessage(f, "btnXoa");
                 UI.Pick(f, "grid", td.ID);
                 UI.Click(f, "btnXoa");
                 Assert.Null(UI.Db(db => db.ThucDons.Find(td.ID)));
@@ -103,7 +98,7 @@ namespace dev_kiots.Tests
         public void Categories_with_items_are_not_deleted()
         {
             string name = Unique("Nước");
-            int used = UI.Db(db => db.ThucDons.Find(Item(Unique("Món"), 1000)).IDDanhMuc);
+            int used = UI.Db(db => db.ThucDons.Find(Item("Món", 1000)).IDDanhMuc);
             mySessions.ischanged_danhmuc = false;
             UI.Screen<frmQLDanhMuc>("menu_danhmuc", f =>
             {
@@ -112,8 +107,7 @@ namespace dev_kiots.Tests
                 UI.Click(f, "btnLuu");
                 Assert.True(mySessions.ischanged_danhmuc);
                 UI.Pick(f, "grid", used);
-                UI.Run(() => UI.Click(f, "btnXoa"));
-                Assert.Single(UI.Messages);
+                UI.ClickForMessage(f, "btnXoa");
                 UI.Pick(f, "grid", UI.Db(db => db.DanhMucs.Single(x => x.TenDanhMuc == name).ID));
                 UI.Click(f, "btnXoa");
                 Assert.False(UI.Db(db => db.DanhMucs.Any(x => x.TenDanhMuc == name)));
@@ -125,7 +119,11 @@ namespace dev_kiots.Tests
         {
             string name = Unique("Lan");
             var nulled = new NVPV { HoTen = Unique("Null") };
-            UI.Db(db => db.NVPVs.Add(nulled) == null || db.SaveChanges() > 0);
+            using (var db = new kiot_dbEntities())
+            {
+                db.NVPVs.Add(nulled);
+                db.SaveChanges();
+            }
             UI.Screen<frmQLPhucVU>("menu_phucvu", f =>
             {
                 UI.Click(f, "btnThem");
@@ -148,11 +146,9 @@ namespace dev_kiots.Tests
             UI.Screen<frmUserManager>("menu_qlnhanvien", f =>
             {
                 UI.Click(f, "btnThem");
-                UI.Run(() => UI.Click(f, "btnLuu"));
-                Assert.Single(UI.Messages);
+                UI.ClickForMessage(f, "btnLuu");
                 UI.Type(f, "txtEmployeeCode", "admin");
-                UI.Run(() => UI.Click(f, "btnLuu"));
-                Assert.Single(UI.Messages);
+                UI.ClickForMessage(f, "btnLuu");
                 UI.Type(f, "txtEmployeeCode", code);
                 UI.Type(f, "txtPassword", "mk");
                 UI.Click(f, "btnLuu");

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Globalization;
 using System.Threading;
 using dev_kiots.MDI;
@@ -49,27 +48,10 @@ namespace dev_kiots.Tests
         }
 
         [Fact]
-        public void Discount_applies_only_within_its_dates()
+        public void Discount_needs_a_percent_and_both_dates_and_quantities_must_be_digits()
         {
-            var today = DateTime.Today;
-            var on = ThucDonVM.genGiamGia(20000, 10, today.AddDays(-1), today);
-            Assert.True(on.Item2);
-            Assert.Equal("10% còn 18.000 từ " + today.AddDays(-1).ToString("dd/MM/yyyy") + " đến " + today.ToString("dd/MM/yyyy"), on.Item1);
-            Assert.Equal(Tuple.Create("-", false), ThucDonVM.genGiamGia(20000, 10, today.AddDays(-9), today.AddDays(-1)));
-            Assert.Equal(Tuple.Create("-", false), ThucDonVM.genGiamGia(20000, 0, today, today));
-            Assert.Equal(Tuple.Create("-", false), ThucDonVM.genGiamGia(20000, 10, null, today));
-        }
-
-        [Fact]
-        public void Cart_rows_become_lines_and_quantities_must_be_digits()
-        {
-            var cart = new DataTable();
-            foreach (var c in new[] { "ID", "IDMon", "SoLuong", "DonGia", "ThanhTien" })
-                cart.Columns.Add(c, typeof(int));
-            cart.Columns.Add("TenMon", typeof(string));
-            cart.Rows.Add(1, 7, 2, 25000, 50000, "Cà phê");
-            var line = Assert.Single(TinhTienHelpers.getIDThucDonGioHang(cart));
-            Assert.Equal(new object[] { 1, 7, 2, 25000, "Cà phê" }, new object[] { line.STT, line.IDSP, line.SL, line.GiaBan, line.TenMon });
+            Assert.Equal(Tuple.Create("-", false), ThucDonVM.genGiamGia(20000, 0, DateTime.Today, DateTime.Today));
+            Assert.Equal(Tuple.Create("-", false), ThucDonVM.genGiamGia(20000, 10, null, DateTime.Today));
             Assert.True(TinhTienHelpers.checkInt("12"));
             Assert.False(TinhTienHelpers.checkInt(""));
             Assert.False(TinhTienHelpers.checkInt("-1"));

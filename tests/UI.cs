@@ -9,10 +9,7 @@ using Xunit;
 
 namespace dev_kiots.Tests
 {
-    /// <summary>
-    /// Drives the program's forms as a user would: fills fields, clicks buttons, and answers the
-    /// modal windows they open (message boxes are recorded and closed).
-    /// </summary>
+    /// <summary>Drives the forms as a user would; message boxes are recorded and closed.</summary>
     static class UI
     {
         public static readonly List<string> Messages = new List<string>();
@@ -64,14 +61,17 @@ namespace dev_kiots.Tests
                 return query(db);
         }
 
-        /// <summary>Logs in as admin and opens a screen with its ribbon button.</summary>
-        public static void Screen<T>(string menu, Action<T> act) where T : Form
+        /// <summary>Presses a ribbon button of the main window; returns the active screen.</summary>
+        public static Form Open(Form1 main, string item)
         {
-            LoginTests.LogIn("admin", "admin", main =>
-            {
-                Get<DevExpress.XtraBars.BarButtonItem>(main, menu).PerformClick();
-                act((T)main.ActiveMdiChild);
-            });
+            Get<DevExpress.XtraBars.BarButtonItem>(main, item).PerformClick();
+            return main.ActiveMdiChild;
+        }
+
+        /// <summary>Logs in as admin and opens a screen with its ribbon button.</summary>
+        public static void Screen<T>(string item, Action<T> act) where T : Form
+        {
+            LoginTests.LogIn("admin", "admin", main => act((T)Open(main, item)));
         }
 
         /// <summary>Makes the grid row whose item has this ID the current one.</summary>
@@ -85,6 +85,13 @@ namespace dev_kiots.Tests
         public static void Click(Control root, string name)
         {
             ((Button)Find(root, name)).PerformClick();
+        }
+
+        /// <summary>Clicks a button that must answer with one message.</summary>
+        public static void ClickForMessage(Control root, string name)
+        {
+            Run(() => Click(root, name));
+            Assert.Single(Messages);
         }
     }
 }

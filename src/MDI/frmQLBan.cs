@@ -20,7 +20,7 @@ namespace dev_kiots.MDI
 
         protected override void HienThi(Ban dong)
         {
-            txtTenBan.Text = dong == null ? "" : dong.TenBan;
+            txtTenBan.Text = dong?.TenBan;
         }
 
         protected override string Luu(kiot_dbEntities db)

@@ -21,8 +21,8 @@ namespace dev_kiots.MDI
 
         protected override void HienThi(DanhMuc dong)
         {
-            txtTenDanhMuc.Text = dong == null ? "" : dong.TenDanhMuc;
-            picAnh.Image = dong == null ? null : DocAnh(dong.Anh);
+            txtTenDanhMuc.Text = dong?.TenDanhMuc;
+            picAnh.Image = DocAnh(dong?.Anh);
         }
 
         protected override string Luu(kiot_dbEntities db)

@@ -30,9 +30,9 @@ namespace dev_kiots.MDI
 
         protected override void HienThi(NVPV dong)
         {
-            txtHoTen.Text = dong == null ? "" : dong.HoTen;
-            txtMa.Text = dong == null ? "" : dong.Ma;
-            txtGhiChu.Text = dong == null ? "" : dong.GhiChu;
+            txtHoTen.Text = dong?.HoTen;
+            txtMa.Text = dong?.Ma;
+            txtGhiChu.Text = dong?.GhiChu;
         }
 
         protected override string Luu(kiot_dbEntities db)

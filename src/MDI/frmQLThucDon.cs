@@ -51,14 +51,14 @@ namespace dev_kiots.MDI
 
         protected override void HienThi(ThucDonVM dong)
         {
-            txtTenMon.Text = dong == null ? "" : dong.TenMon;
-            cboDanhMuc.SelectedValue = dong == null ? -1 : dong.IDDanhMuc;
-            txtGiaBan.Text = dong == null ? "" : dong.GiaBan.ToMoneyStr();
-            numPTGiamGia.Value = dong == null ? 0 : dong.PTGiamGia ?? 0;
-            dtTuNgay.Checked = dong != null && dong.TuNgay != null;
-            dtTuNgay.Value = dtTuNgay.Checked ? dong.TuNgay.Value : DateTime.Today;
-            dtDenNgay.Checked = dong != null && dong.DenNgay != null;
-            dtDenNgay.Value = dtDenNgay.Checked ? dong.DenNgay.Value : DateTime.Today;
+            txtTenMon.Text = dong?.TenMon;
+            cboDanhMuc.SelectedValue = dong?.IDDanhMuc ?? -1;
+            txtGiaBan.Text = dong?.GiaBan.ToMoneyStr();
+            numPTGiamGia.Value = dong?.PTGiamGia ?? 0;
+            dtTuNgay.Checked = dong?.TuNgay != null;
+            dtTuNgay.Value = dong?.TuNgay ?? DateTime.Today;
+            dtDenNgay.Checked = dong?.DenNgay != null;
+            dtDenNgay.Value = dong?.DenNgay ?? DateTime.Today;
             // The item's own image, not the category's that the list shows in its place.
             using (var db = new kiot_dbEntities())
                 picAnh.Image = dong == null ? null : DocAnh(db.ThucDons.Find(dong.ID).Anh);

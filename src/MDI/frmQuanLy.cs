@@ -8,9 +8,8 @@ using dev_kiots.Utils;
 namespace dev_kiots.MDI
 {
     /// <summary>
-    /// What the management screens share: the list of rows, the fields of one row, and Thêm / Sửa /
-    /// Xóa / Lưu. Each screen says how its rows are listed, shown, saved and deleted; a save or a
-    /// delete returns a message when it is refused.
+    /// The management screens' list, fields and Thêm / Sửa / Xóa / Lưu. Luu and Xoa return the
+    /// message of a refusal, else null.
     /// </summary>
     public abstract class frmQuanLy<T> : DevExpress.XtraEditors.XtraForm where T : class
     {
@@ -25,34 +24,28 @@ namespace dev_kiots.MDI
             Text = tieude;
             grid = myForm.Luoi(this, "grid");
             bang = myForm.Bang(this, DockStyle.Right);
-            var nut = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
-            Controls.Add(nut);
-            Nut(nut, "btnThem", "Thêm", () => { todo = enum_to_do.Them; HienThi(null); });
-            Nut(nut, "btnSua", "Sửa", () =>
+            var nut = myForm.Hang(this, DockStyle.Bottom);
+            myForm.Nut(nut, "btnThem", "Thêm", () => { todo = enum_to_do.Them; HienThi(null); });
+            myForm.Nut(nut, "btnSua", "Sửa", () =>
             {
                 if (Chon == null)
                     return;
                 todo = enum_to_do.Sua;
-                id = (int)typeof(T).GetProperty("ID").GetValue(Chon);
+                id = IDChon;
                 HienThi(Chon);
             });
-            Nut(nut, "btnXoa", "Xóa", () =>
+            myForm.Nut(nut, "btnXoa", "Xóa", () =>
             {
                 if (Chon != null)
-                    Ghi(db => Xoa(db, (int)typeof(T).GetProperty("ID").GetValue(Chon)));
+                    Ghi(db => Xoa(db, IDChon));
             });
-            Nut(nut, "btnLuu", "Lưu", () => Ghi(Luu));
+            myForm.Nut(nut, "btnLuu", "Lưu", () => Ghi(Luu));
             Load += (s, e) => NapLai();
         }
 
         protected T Chon { get { return grid.CurrentRow == null ? null : grid.CurrentRow.DataBoundItem as T; } }
 
-        private static void Nut(Control cha, string ten, string chu, Action viec)
-        {
-            var b = new Button { Name = ten, Text = chu };
-            b.Click += (s, e) => viec();
-            cha.Controls.Add(b);
-        }
+        private int IDChon { get { return (int)typeof(T).GetProperty("ID").GetValue(Chon); } }
 
         private void Ghi(Func<kiot_dbEntities, string> viec)
         {

@@ -33,12 +33,12 @@ namespace dev_kiots.MDI
 
         protected override void HienThi(UserVM dong)
         {
-            txtEmployeeCode.Text = dong == null ? "" : dong.EmployeeCode;
-            txtFullName.Text = dong == null ? "" : dong.FullName;
-            txtRole.Text = dong == null ? "" : dong.Role;
+            txtEmployeeCode.Text = dong?.EmployeeCode;
+            txtFullName.Text = dong?.FullName;
+            txtRole.Text = dong?.Role;
             txtPassword.Text = "";
             chkActive.Checked = dong == null || dong.Active;
-            txtNote.Text = dong == null ? "" : dong.Note;
+            txtNote.Text = dong?.Note;
         }
 
         protected override string Luu(kiot_dbEntities db)

@@ -3,9 +3,6 @@ namespace dev_kiots.Properties
     using System.Drawing;
     using System.Resources;
 
-    /// <summary>
-    /// The images of Resources.resx, read through one ResourceManager.
-    /// </summary>
     internal class Resources
     {
         private static ResourceManager resourceMan;

@@ -24,6 +24,36 @@ namespace dev_kiots.Utils
             return o;
         }
 
+        public static FlowLayoutPanel Hang(Control cha, DockStyle dock)
+        {
+            var hang = new FlowLayoutPanel { Dock = dock, AutoSize = true };
+            cha.Controls.Add(hang);
+            return hang;
+        }
+
+        public static Button Nut(Control cha, string ten, string chu, Action viec)
+        {
+            var nut = new Button { Name = ten, Text = chu, AutoSize = true };
+            nut.Click += (s, e) => viec();
+            cha.Controls.Add(nut);
+            return nut;
+        }
+
+        /// <summary>
+        /// Two dates, today by default, and Xem, which calls xem with the range from the first day
+        /// to the end of the second. Returns what Xem runs.
+        /// </summary>
+        public static Action Khoang(Control cha, Action<DateTime, DateTime> xem)
+        {
+            var hang = Hang(cha, DockStyle.Top);
+            var tu = new DateTimePicker { Name = "dtTu", Format = DateTimePickerFormat.Short, Width = 120 };
+            var den = new DateTimePicker { Name = "dtDen", Format = DateTimePickerFormat.Short, Width = 120 };
+            hang.Controls.AddRange(new Control[] { new Label { Text = "Từ ngày", AutoSize = true }, tu, new Label { Text = "Đến ngày", AutoSize = true }, den });
+            Action chay = () => xem(tu.Value.Date, den.Value.Date.AddDays(1));
+            Nut(hang, "btnXem", "Xem", chay);
+            return chay;
+        }
+
         public static DataGridView Luoi(Control cha, string ten)
         {
             var luoi = new DataGridView
