@@ -13,7 +13,7 @@ namespace dev_kiots
 
         public frmChangePassword()
         {
-            Text = "Tài khoản: " + mySessions.user.EmployeeCode;
+            Text = "Tài khoản";
             AutoSize = true;
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
             StartPosition = FormStartPosition.CenterParent;

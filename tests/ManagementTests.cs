@@ -84,8 +84,7 @@ namespace dev_kiots.Tests
                 Assert.Equal(new object[] { 25000, 10, DateTime.Today, DateTime.Today }, new object[] { td.GiaBan, td.PTGiamGia, td.TuNgay, td.DenNgay });
                 Assert.NotNull(td.Anh);
                 Assert.True(mySessions.ischanged_thucdon);
-                var row = (Model.ThucDonVM)((DataGridView)UI.Find(f, "grid")).Rows.Cast<DataGridViewRow>().Single(r => ((Model.ThucDonVM)r.DataBoundItem).ID == td.ID).DataBoundItem;
-                Assert.StartsWith("10% còn 22.500", row.GiamGia);
+                Assert.StartsWith("10% còn 22.500", UI.Db(db => frmQLThucDon.DanhSach(db).Single(x => x.ID == td.ID).GiamGia));
                 UI.Pick(f, "grid", billed);
                 UI.ClickForMessage(f, "btnXoa");
                 UI.Pick(f, "grid", td.ID);

@@ -32,6 +32,7 @@ namespace dev_kiots.Tests
                     UI.Pick(f, "gridMon", mon);
                     UI.Click(f, "btnChonMon");
                 }
+                Assert.Equal(51000, f.ChiTiet.TongTienHang);
                 UI.ClickForMessage(f, "btnThanhToan");
                 ((ComboBox)UI.Find(f, "cboBan")).SelectedValue = ban;
                 UI.Type(f, "txtPTGiamGia", "10");

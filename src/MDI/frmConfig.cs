@@ -31,8 +31,7 @@ namespace dev_kiots.MDI
                 db.SaveChanges();
                 mySessions.conf = conf;
             }
-            if (MdiParent != null)
-                MdiParent.Text = mySessions.get_title_this_text;
+            MdiParent.Text = mySessions.get_title_this_text;
             MessageBox.Show("Đã lưu cấu hình.");
         }
     }

@@ -31,7 +31,8 @@ namespace dev_kiots.MDI
             });
             gridHoaDon.SelectionChanged += (s, e) =>
             {
-                int id = gridHoaDon.CurrentRow == null ? 0 : (int)gridHoaDon.CurrentRow.Cells["ID"].Value;
+                var hd = gridHoaDon.CurrentRow?.DataBoundItem;
+                int id = hd == null ? 0 : (int)hd.GetType().GetProperty("ID").GetValue(hd);
                 using (var db = new kiot_dbEntities())
                     gridChiTiet.Nap(db.CTHoadons.Where(x => x.IDHoaDon == id).ToList().Select(x => new
                     {

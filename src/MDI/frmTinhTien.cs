@@ -26,7 +26,6 @@ namespace dev_kiots.MDI
                 gioHang.Columns.Add(cot, typeof(int));
             gioHang.Columns.Add("TenMon");
             gridGioHang = myForm.Luoi(this, "gridGioHang");
-            gridGioHang.Nap(gioHang, "TenMon", "Món", "SoLuong", "Số lượng", "DonGia", "Đơn giá", "ThanhTien", "Thành tiền");
             gridMon = myForm.Luoi(this, "gridMon");
             gridMon.Dock = DockStyle.Left;
             gridMon.Width = 400;
@@ -62,16 +61,15 @@ namespace dev_kiots.MDI
                 cboNVPV.DataSource = new[] { new NVPV { HoTen = "" } }.Concat(frmQLPhucVU.ConLam(db)).ToList();
                 gridMon.Nap(frmQLThucDon.DanhSach(db), "Anh", "Ảnh", "TenMon", "Món", "GiaMoi", "Giá", "GiamGia", "Giảm giá");
             }
+            gridGioHang.Nap(gioHang, "TenMon", "Món", "SoLuong", "Số lượng", "DonGia", "Đơn giá", "ThanhTien", "Thành tiền");
             TinhLai();
         }
 
         private void ChonMon(ThucDonVM mon)
         {
-            var dong = gioHang.Select("IDMon = " + mon.ID).FirstOrDefault();
-            if (dong == null)
-                gioHang.Rows.Add(gioHang.Rows.Count + 1, mon.ID, 1, mon.GiaMoi, mon.GiaMoi, mon.TenMon);
-            else
-                DatSoLuong(dong, dong.Field<int>("SoLuong") + 1);
+            var dong = gioHang.Select("IDMon = " + mon.ID).FirstOrDefault()
+                ?? gioHang.Rows.Add(gioHang.Rows.Count + 1, mon.ID, 0, mon.GiaMoi, 0, mon.TenMon);
+            DatSoLuong(dong, dong.Field<int>("SoLuong") + 1);
         }
 
         private void DoiSoLuong()

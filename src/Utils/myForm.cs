@@ -3,9 +3,7 @@ using System.Windows.Forms;
 
 namespace dev_kiots.Utils
 {
-    /// <summary>
-    /// Lays out the screens built in code: a two-column table of captions and their fields.
-    /// </summary>
+    /// <summary>Pieces of the screens built in code.</summary>
     public static class myForm
     {
         public static TableLayoutPanel Bang(Control cha, DockStyle dock)
@@ -17,7 +15,7 @@ namespace dev_kiots.Utils
 
         public static T Dong<T>(this TableLayoutPanel bang, string nhan, T o) where T : Control
         {
-            bang.Controls.Add(new Label { Text = nhan, AutoSize = true, Anchor = AnchorStyles.Left });
+            bang.Controls.Add(new Label { Text = nhan, AutoSize = true });
             if (o.Width < 200)
                 o.Width = 200;
             bang.Controls.Add(o);
@@ -39,10 +37,7 @@ namespace dev_kiots.Utils
             return nut;
         }
 
-        /// <summary>
-        /// Two dates, today by default, and Xem, which calls xem with the range from the first day
-        /// to the end of the second. Returns what Xem runs.
-        /// </summary>
+        /// <summary>Two dates, today by default, and Xem, which calls xem with [from, to + 1 day).</summary>
         public static Action Khoang(Control cha, Action<DateTime, DateTime> xem)
         {
             var hang = Hang(cha, DockStyle.Top);
@@ -61,23 +56,28 @@ namespace dev_kiots.Utils
                 Name = ten, Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, MultiSelect = false,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill
             };
+            // Mono cannot format an empty image, so empty cells stay blank.
+            luoi.CellFormatting += (s, e) => e.FormattingApplied |= e.Value == null;
             cha.Controls.Add(luoi);
             return luoi;
         }
 
         /// <summary>
-        /// Binds the rows and shows only the columns named in cot, as pairs of property and caption.
+        /// Shows the columns named in cot, as pairs of property and caption (images for Anh), then
+        /// binds the rows.
         /// </summary>
         public static void Nap(this DataGridView luoi, object dong, params string[] cot)
         {
-            luoi.DataSource = dong;
-            foreach (DataGridViewColumn c in luoi.Columns)
+            luoi.AutoGenerateColumns = false;
+            luoi.Columns.Clear();
+            for (int i = 0; i < cot.Length; i += 2)
             {
-                int i = Array.IndexOf(cot, c.DataPropertyName);
-                c.Visible = i >= 0 && i % 2 == 0;
-                if (c.Visible)
-                    c.HeaderText = cot[i + 1];
+                var c = cot[i] == "Anh" ? (DataGridViewColumn)new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom } : new DataGridViewTextBoxColumn();
+                c.DataPropertyName = cot[i];
+                c.HeaderText = cot[i + 1];
+                luoi.Columns.Add(c);
             }
+            luoi.DataSource = dong;
         }
     }
 }
