@@ -27,6 +27,16 @@ namespace dev_kiots.Tests
                 var f = (frmTinhTien)UI.Open(main, "menu_tinhtien");
                 Assert.True(UI.Get<DevExpress.XtraBars.Ribbon.RibbonControl>(main, "ribbonControl1").Minimized);
                 UI.ClickForMessage(f, "btnThanhToan");
+                UI.Pick(f, "gridMon", b);
+                UI.Click(f, "btnChonMon");
+                var cart = (DataGridView)UI.Find(f, "gridGioHang");
+                cart.CurrentCell = cart[0, 0];
+                UI.Type(f, "txtSoLuong", "x");
+                UI.ClickForMessage(f, "btnSoLuong");
+                UI.Type(f, "txtSoLuong", "3");
+                UI.Click(f, "btnSoLuong");
+                Assert.Equal(45000, f.ChiTiet.TongTienHang);
+                UI.Click(f, "btnBoMon");
                 foreach (int mon in new[] { a, b, a })
                 {
                     UI.Pick(f, "gridMon", mon);

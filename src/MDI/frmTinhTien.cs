@@ -40,7 +40,7 @@ namespace dev_kiots.MDI
             var nut = myForm.Hang(this, DockStyle.Bottom);
             myForm.Nut(nut, "btnChonMon", "Thêm món", () => ChonMon((ThucDonVM)gridMon.CurrentRow?.DataBoundItem));
             myForm.Nut(nut, "btnSoLuong", "Đổi số lượng", DoiSoLuong);
-            myForm.Nut(nut, "btnBoMon", "Bỏ món", () => { gioHang.Rows.RemoveAt(gridGioHang.CurrentRow.Index); TinhLai(); });
+            myForm.Nut(nut, "btnBoMon", "Bỏ món", () => { if (DongChon != null) gioHang.Rows.Remove(DongChon); TinhLai(); });
             myForm.Nut(nut, "btnThanhToan", "Thanh toán", ThanhToan);
             Load += (s, e) => NapLai();
             // Items and categories changed on their screens are read again when this tab comes back.
@@ -72,10 +72,14 @@ namespace dev_kiots.MDI
             DatSoLuong(dong, dong.Field<int>("SoLuong") + 1);
         }
 
+        private DataRow DongChon { get { return (gridGioHang.CurrentRow?.DataBoundItem as DataRowView)?.Row; } }
+
         private void DoiSoLuong()
         {
+            if (DongChon == null)
+                return;
             if (TinhTienHelpers.checkInt(txtSoLuong.Text) && int.Parse(txtSoLuong.Text) > 0)
-                DatSoLuong(((DataRowView)gridGioHang.CurrentRow.DataBoundItem).Row, int.Parse(txtSoLuong.Text));
+                DatSoLuong(DongChon, int.Parse(txtSoLuong.Text));
             else
                 MessageBox.Show("Số lượng phải là số nguyên dương!");
         }
