@@ -63,6 +63,9 @@ namespace dev_kiots
             }
             Hide();
             new Form1().ShowDialog();
+            // A main window hidden by Đăng xuất ends its dialog without closing, so Mono leaves
+            // this login disabled, and ignores Close() on a disabled form.
+            Enabled = true;
             Close();
         }
     }

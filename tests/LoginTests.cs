@@ -32,9 +32,7 @@ namespace dev_kiots.Tests
             {
                 main = (Form1)f;
                 inside?.Invoke(main);
-                // A main window hidden by Đăng xuất is left for the program to close.
-                if (main.Visible)
-                    main.Close();
+                main.Close();
             });
             login.Dispose();
             return main;

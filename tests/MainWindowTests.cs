@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using dev_kiots.MDI;
 using Xunit;
@@ -46,26 +48,35 @@ namespace dev_kiots.Tests
             Assert.NotNull(LoginTests.LogIn(code, "moi"));
         }
 
+        /// <summary>Runs the program as Program.Main does; each step gets the next window that opens. Fails unless the program ends.</summary>
+        static void RunProgram(params Action<Form>[] steps)
+        {
+            int i = 0;
+            bool hung = false;
+            var guard = new Timer { Interval = 20000 };
+            guard.Tick += (s, e) => { hung = true; guard.Stop(); Application.ExitThread(); };
+            guard.Start();
+            // Each step runs in a timer of its own, as a window that it opens blocks the one before.
+            Action<Action> run = null;
+            run = act => UI.Run(act, f => run(() => steps[i++](f)));
+            run(() => typeof(Form1).Assembly.GetType("dev_kiots.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+            guard.Dispose();
+            Assert.False(hung);
+            Assert.Equal(steps.Length, i);
+        }
+
         [Fact]
         public void Logging_out_shows_the_login_and_closing_it_ends_the_program()
         {
-            Form second = null;
-            // Returns only once the program has closed the hidden main window.
-            LoginTests.LogIn("admin", "admin", main => UI.Run(() => UI.Open(main, "menu_dangxuat"), login =>
+            Action<Form> logIn = f =>
             {
-                Assert.False(main.Visible);
-                UI.Type(login, "txtUser", "admin");
-                UI.Type(login, "txtPassword", "admin");
-                UI.Run(() => UI.Click(login, "btnLogin"), f => { second = f; f.Close(); });
-            }));
-            Assert.IsType<Form1>(second);
-            LoginTests.LogIn("admin", "admin", main =>
-            {
-                bool closing = false;
-                main.FormClosing += (s, e) => closing = true;
-                UI.Open(main, "menu_logout");
-                Assert.True(closing);
-            });
+                UI.Type(f, "txtUser", "admin");
+                UI.Type(f, "txtPassword", "admin");
+                UI.Click(f, "btnLogin");
+            };
+            Action<Form> logOut = f => UI.Open((Form1)f, "menu_dangxuat");
+            RunProgram(logIn, logOut, f => f.Close());
+            RunProgram(logIn, logOut, logIn, f => UI.Open((Form1)f, "menu_logout"));
         }
     }
 }
