@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress WinForms library, which no registry serves: only the members that
 // dev_kiots calls, on plain WinForms. The ribbon shows its first page, its groups and buttons; the
-// tabbed MDI manager shows each MDI child as a tab.
+// tabbed MDI manager shows each MDI child as a tab, with a close button for the active one.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -193,7 +193,7 @@ namespace DevExpress.XtraBars.Ribbon
 
 namespace DevExpress.XtraTab
 {
-    public enum ClosePageButtonShowMode { InActiveTabPageAndTabControlHeader }
+    public enum ClosePageButtonShowMode { Default, InActiveTabPageAndTabControlHeader }
 
     public class PageAppearance
     {
@@ -206,11 +206,18 @@ namespace DevExpress.XtraTabbedMdi
 {
     public class XtraTabbedMdiManager : Component, ISupportInitialize
     {
-        readonly TabControl tabs = new TabControl { Dock = DockStyle.Top, Height = 26 };
+        readonly Panel strip = new Panel { Dock = DockStyle.Top, Height = 26 };
+        readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
+        readonly Button close = new Button { Name = "btnClosePage", Text = "×", Dock = DockStyle.Right, Width = 26, Visible = false };
+        XtraTab.ClosePageButtonShowMode closeMode;
         Form mdiParent;
 
+        /// <summary>The tab strip, with a button in its header that closes the active screen.</summary>
         public XtraTabbedMdiManager()
         {
+            strip.Controls.Add(tabs);
+            strip.Controls.Add(close);
+            close.Click += (s, e) => mdiParent.ActiveMdiChild?.Close();
             tabs.SelectedIndexChanged += (s, e) =>
             {
                 var child = tabs.SelectedTab == null ? null : (Form)tabs.SelectedTab.Tag;
@@ -221,7 +228,11 @@ namespace DevExpress.XtraTabbedMdi
         }
 
         public XtraTab.PageAppearance AppearancePage { get; } = new XtraTab.PageAppearance();
-        public XtraTab.ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
+        public XtraTab.ClosePageButtonShowMode ClosePageButtonShowMode
+        {
+            get { return closeMode; }
+            set { closeMode = value; close.Visible = value != XtraTab.ClosePageButtonShowMode.Default; }
+        }
         public Utils.DefaultBoolean ShowFloatingDropHint { get; set; }
         public Utils.DefaultBoolean UseDocumentSelector { get; set; }
         public Utils.DefaultBoolean UseFormIconAsPageImage { get; set; }
@@ -233,7 +244,7 @@ namespace DevExpress.XtraTabbedMdi
             set
             {
                 mdiParent = value;
-                mdiParent.Controls.Add(tabs);
+                mdiParent.Controls.Add(strip);
                 mdiParent.MdiChildActivate += (s, e) => Sync();
             }
         }

@@ -25,6 +25,8 @@ namespace dev_kiots.Tests
                 Assert.False(main.Close_Active_MDITYPE(typeof(frmQLBan)));
                 Assert.False(main.KT_Active_MDI(new frmQLBan()));
                 Assert.Single(main.MdiChildren);
+                UI.Click(main, "btnClosePage");
+                Assert.Empty(main.MdiChildren);
             });
         }
 

@@ -64,7 +64,8 @@ namespace dev_kiots.Tests
         public void Menu_items_are_saved_with_price_discount_and_image()
         {
             string name = Unique("Cà phê");
-            int billed = Item("Trà", 1000);
+            Item("Bánh", 1000);
+            int billed = Item("Trà", 1000), dm = UI.Db(db => db.ThucDons.Find(billed).IDDanhMuc);
             Bill(billed);
             mySessions.ischanged_thucdon = false;
             UI.Screen<frmQLThucDon>("menu_thucdon", f =>
@@ -85,6 +86,11 @@ namespace dev_kiots.Tests
                 Assert.NotNull(td.Anh);
                 Assert.True(mySessions.ischanged_thucdon);
                 Assert.StartsWith("10% còn 22.500", UI.Db(db => frmQLThucDon.DanhSach(db).Single(x => x.ID == td.ID).GiamGia));
+                UI.Pick(f, "grid", billed);
+                UI.Click(f, "btnSua");
+                UI.Click(f, "btnLuu");
+                UI.Click(f, "btnLuu");
+                Assert.Equal(dm, UI.Db(db => db.ThucDons.Find(billed).IDDanhMuc));
                 UI.Pick(f, "grid", billed);
                 UI.ClickForMessage(f, "btnXoa");
                 UI.Pick(f, "grid", td.ID);

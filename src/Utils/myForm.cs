@@ -56,8 +56,17 @@ namespace dev_kiots.Utils
                 Name = ten, Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, MultiSelect = false,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill
             };
-            // Mono cannot format an empty image, so empty cells stay blank.
+            // Mono cannot format an empty image, and paints a red cross for it, so empty cells are
+            // painted without content.
             luoi.CellFormatting += (s, e) => e.FormattingApplied |= e.Value == null;
+            luoi.CellPainting += (s, e) =>
+            {
+                if (e.RowIndex >= 0 && e.Value == null)
+                {
+                    e.Paint(e.CellBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+                    e.Handled = true;
+                }
+            };
             cha.Controls.Add(luoi);
             return luoi;
         }
