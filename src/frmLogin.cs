@@ -63,8 +63,7 @@ namespace dev_kiots
             }
             Hide();
             new Form1().ShowDialog();
-            // A main window hidden by Đăng xuất ends its dialog without closing, so Mono leaves
-            // this login disabled, and ignores Close() on a disabled form.
+            // Mono leaves this login disabled when Đăng xuất hid the main window, and would ignore Close().
             Enabled = true;
             Close();
         }

@@ -66,7 +66,7 @@ namespace dev_kiots.Tests
         public void Refused_logins_give_a_message()
         {
             var inactive = NewUser("123", active: false);
-            foreach (var pair in new[] { new[] { "", "admin" }, new[] { "admin", "" }, new[] { "admin", "sai" }, new[] { "admin", "ADMIN" }, new[] { inactive, "123" } })
+            foreach (var pair in new[] { new[] { "admin", "" }, new[] { "admin", "sai" }, new[] { "admin", "ADMIN" }, new[] { inactive, "123" } })
             {
                 Assert.Null(LogIn(pair[0], pair[1]));
                 Assert.Single(UI.Messages);

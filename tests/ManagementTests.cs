@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using dev_kiots.MDI;
+using dev_kiots.Model;
 using Xunit;
 
 namespace dev_kiots.Tests
@@ -163,6 +164,42 @@ namespace dev_kiots.Tests
             });
             Assert.True(UI.Db(db => db.Users.Single(x => x.EmployeeCode == code).IsXoa));
             Assert.Null(LoginTests.LogIn(code, "mk"));
+        }
+
+        [Fact]
+        public void A_recipe_lists_its_materials_per_portion()
+        {
+            int mon = Item("Sinh tố", 30000);
+            string dm = Unique("Sữa");
+            UI.Screen<frmVatLieuThucDon>("menu_VLTD", f =>
+            {
+                UI.Pick(f, "gridMon", mon);
+                UI.ClickForMessage(f, "btnThemVatLieu");
+                foreach (var vl in new[] { "Sữa tươi", "Sữa đặc" })
+                {
+                    UI.Type(f, "txtTenVatLieu", vl);
+                    UI.Type(f, "cboDanhMucVL", dm);
+                    UI.Click(f, "btnThemVatLieu");
+                }
+                var cbo = (ComboBox)UI.Find(f, "cboVatLieu");
+                UI.Click(f, "btnThem");
+                UI.ClickForMessage(f, "btnLuu");
+                foreach (var sl in new[] { "x", "0,5", "2" })
+                {
+                    cbo.SelectedIndex = cbo.Items.Count - (sl == "2" ? 1 : 2);
+                    UI.Type(f, "txtSoLuong", sl);
+                    UI.Run(() => UI.Click(f, "btnLuu"));
+                    Assert.Equal(sl == "x" ? 1 : 0, UI.Messages.Count);
+                }
+                ((NumericUpDown)UI.Find(f, "numSoPhan")).Value = 3;
+                Assert.Equal(new[] { 1.5m, 6m }, ((DataGridView)UI.Find(f, "grid")).Rows.Cast<DataGridViewRow>().Select(r => ((VatLieuMonAnVM)r.DataBoundItem).SoLuongTheoPhan));
+                Assert.Equal(new[] { 0.5m, 2m }, UI.Db(db => db.VatLieuMonAns.Where(x => x.IDMon == mon).OrderBy(x => x.ID).Select(x => x.SoLuong).ToList()));
+                Assert.Equal(1, UI.Db(db => db.DanhMucVLs.Count(x => x.TenDanhMucVL == dm)));
+                var item = (ThucDonVLMAVM)((DataGridView)UI.Find(f, "gridMon")).CurrentRow.DataBoundItem;
+                Assert.Equal(2, item.SoLuongVL);
+                UI.Click(f, "btnXoa");
+                Assert.Equal(1, item.SoLuongVL);
+            });
         }
 
         [Fact]

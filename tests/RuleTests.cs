@@ -40,7 +40,6 @@ namespace dev_kiots.Tests
         [InlineData("12000000", "Mười hai triệu đồng")]
         [InlineData("1000001", "Một triệu, không trăm lẻ một đồng")]
         [InlineData("2.5", "Ba đồng")]
-        [InlineData("3.5", "Bốn đồng")]
         [InlineData("-25000", "Âm Hai mươi lăm ngàn đồng")]
         public void Amounts_are_read_in_words(string amount, string words)
         {

@@ -45,10 +45,7 @@ namespace dev_kiots.MDI
 
         protected override void LayDanhSach(kiot_dbEntities db)
         {
-            var chon = cboDanhMuc.SelectedValue;
-            cboDanhMuc.DataSource = db.DanhMucs.ToList();
-            if (chon != null)
-                cboDanhMuc.SelectedValue = chon;
+            cboDanhMuc.Nap(db.DanhMucs.ToList());
             grid.Nap(DanhSach(db), "TenMon", "Tên món", "TenDanhMuc", "Danh mục", "GiaBan", "Giá bán", "GiamGia", "Giảm giá", "Anh", "Ảnh");
         }
 

@@ -47,7 +47,7 @@ namespace dev_kiots.MDI
 
         private int IDChon { get { return (int)typeof(T).GetProperty("ID").GetValue(Chon); } }
 
-        private void Ghi(Func<kiot_dbEntities, string> viec)
+        protected void Ghi(Func<kiot_dbEntities, string> viec)
         {
             using (var db = new kiot_dbEntities())
             {

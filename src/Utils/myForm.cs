@@ -49,6 +49,15 @@ namespace dev_kiots.Utils
             return chay;
         }
 
+        /// <summary>Binds the items again, keeping the one chosen.</summary>
+        public static void Nap(this ComboBox hop, object ds)
+        {
+            var chon = hop.SelectedValue;
+            hop.DataSource = ds;
+            if (chon != null)
+                hop.SelectedValue = chon;
+        }
+
         public static DataGridView Luoi(Control cha, string ten)
         {
             var luoi = new DataGridView
