@@ -37,6 +37,8 @@ namespace dev_kiots
                 frm.MdiParent = this;
                 frm.Show();
             }
+            else
+                frm.Dispose();
         }
         //Không cho mở nhiều form giống nhau
         // Kiểm tra form đã mở chưa
@@ -99,8 +101,8 @@ namespace dev_kiots
 
         private void barButtonItem_user_changepassword_ItemClick(object sender, ItemClickEventArgs e)
         {
-            frmChangePassword frm = new frmChangePassword();
-            frm.ShowDialog();
+            using (frmChangePassword frm = new frmChangePassword())
+                frm.ShowDialog();
         }
 
         private void barButtonItem_user_logout_ItemClick(object sender, ItemClickEventArgs e)
@@ -217,8 +219,8 @@ namespace dev_kiots
 
         private void menu_taikhoan_ItemClick(object sender, ItemClickEventArgs e)
         {
-            frmChangePassword frm = new frmChangePassword();
-            frm.ShowDialog();
+            using (frmChangePassword frm = new frmChangePassword())
+                frm.ShowDialog();
         }
 
         private void menu_phucvu_ItemClick(object sender, ItemClickEventArgs e)

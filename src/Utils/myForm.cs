@@ -65,8 +65,7 @@ namespace dev_kiots.Utils
                 Name = ten, Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, MultiSelect = false,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill
             };
-            // Mono cannot format an empty image, and paints a red cross for it, so empty cells are
-            // painted without content.
+            // Mono paints a red cross for an empty image, so empty cells are painted blank.
             luoi.CellFormatting += (s, e) => e.FormattingApplied |= e.Value == null;
             luoi.CellPainting += (s, e) =>
             {
@@ -80,10 +79,7 @@ namespace dev_kiots.Utils
             return luoi;
         }
 
-        /// <summary>
-        /// Shows the columns named in cot, as pairs of property and caption (images for Anh), then
-        /// binds the rows.
-        /// </summary>
+        /// <summary>Shows cot, pairs of property and caption (images for Anh), and binds the rows.</summary>
         public static void Nap(this DataGridView luoi, object dong, params string[] cot)
         {
             luoi.AutoGenerateColumns = false;
