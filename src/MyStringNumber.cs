@@ -63,7 +63,7 @@ namespace dev_kiots
         /// </summary>
         public static string DocTien(this decimal total)
         {
-            string str = "";
+            string sign = "";
             if (total == 0)
             {
                 return "Không đồng";
@@ -71,88 +71,88 @@ namespace dev_kiots
             if (total < 0)
             {
                 total = -total;
-                str = "Âm ";
+                sign = "Âm ";
             }
             try
             {
-                string str2 = "";
+                string text = "";
                 // Rounds to whole đồng, half away from zero as ToString("N0") does: 2.5 reads as three.
                 total = Math.Round(total, 0, MidpointRounding.AwayFromZero);
-                string[] strArray = new[] { "không", "một", "hai", "ba", "bốn", "năm", "sáu", "bảy", "tám", "chín" };
-                string[] strArray2 = new[] { "lẻ", "mốt", "", "", "", "lăm" };
+                string[] digitWords = new[] { "không", "một", "hai", "ba", "bốn", "năm", "sáu", "bảy", "tám", "chín" };
+                string[] altWords = new[] { "lẻ", "mốt", "", "", "", "lăm" };
                 // Scale word by digit position: thousand at 3, million at 6, billion at 9, then
                 // thousand and million again at 12 and 15. A 17th digit indexes past the end and
                 // gives "".
-                string[] strArray3 = new[] { "", "mươi", "trăm", "ngàn", "", "", "triệu", "", "", "tỷ", "", "", "ngàn", "", "", "triệu" };
-                string strSo = total.ToString();
-                int[] iArray = new int[strSo.Length];
-                int length = iArray.Length;
+                string[] scaleWords = new[] { "", "mươi", "trăm", "ngàn", "", "", "triệu", "", "", "tỷ", "", "", "ngàn", "", "", "triệu" };
+                string number = total.ToString();
+                int[] digits = new int[number.Length];
+                int length = digits.Length;
                 for (int i = 0; i < length; i++)
                 {
                     // Stored reversed, so index i is the 10^i place.
-                    iArray[length - 1 - i] = Convert.ToInt32(strSo.Substring(i, 1));
+                    digits[length - 1 - i] = Convert.ToInt32(number.Substring(i, 1));
                 }
                 for (int i = length - 1; i >= 0; i--)
                 {
                     // Hundreds place: a group of three zeros is skipped, its scale word included.
-                    if ((i % 3) == 2)
+                    if (i % 3 == 2)
                     {
-                        if ((((iArray[i] == 0) && (iArray[i - 1] == 0)) && (iArray[i - 2] == 0)))
+                        if (digits[i] == 0 && digits[i - 1] == 0 && digits[i - 2] == 0)
                         {
                             continue;
                         }
                     }
                     else
                     {
-                        if ((i % 3) == 1)
+                        if (i % 3 == 1)
                         {
                             // Zero tens before non-zero units reads "lẻ", so 105 is "một trăm lẻ
                             // năm".
-                            if (iArray[i] == 0)
+                            if (digits[i] == 0)
                             {
-                                if (iArray[i - 1] == 0)
+                                if (digits[i - 1] == 0)
                                 {
                                     continue;
                                 }
-                                str2 = str2 + " " + strArray2[iArray[i]];
+                                text = text + " " + altWords[digits[i]];
                                 continue;
                             }
                             // One ten reads "mười", not "một mươi".
-                            if (iArray[i] == 1)
+                            if (digits[i] == 1)
                             {
-                                str2 = str2 + " mười";
+                                text = text + " mười";
                                 continue;
                             }
                         }
                         else
                         {
                             // Units place of each group except the leading digit.
-                            if (i != (length - 1))
+                            if (i != length - 1)
                             {
-                                if (iArray[i] == 0)
+                                if (digits[i] == 0)
                                 {
                                     // Zero units with zero tens and hundreds drops the scale word,
                                     // so 1000000 has no "ngàn".
-                                    if (((i + 2) <= (length - 1)) && (iArray[i + 2] == 0) && (iArray[i + 1] == 0))
+                                    if (i + 2 <= length - 1 && digits[i + 2] == 0 && digits[i + 1] == 0)
                                     {
                                         continue;
                                     }
-                                    str2 = str2 + " " + (((i % 3) == 0) ? strArray3[i] : strArray3[i % 3]);
+                                    text = text + " " + (i % 3 == 0 ? scaleWords[i] : scaleWords[i % 3]);
                                     continue;
                                 }
-                                if (iArray[i] == 1)
+                                if (digits[i] == 1)
                                 {
                                     // A unit 1 after tens of 2 or more reads "mốt" (21, "hai mươi
                                     // mốt"). After 0 or 1 tens it reads "một".
-                                    str2 = str2 + " " + (((iArray[i + 1] == 1) || (iArray[i + 1] == 0)) ? strArray[iArray[i]]  : strArray2[iArray[i]]);
-                                    str2 = str2 + " " + (((i % 3) == 0) ? strArray3[i] : strArray3[i % 3]);
+                                    text = text + " " + (digits[i + 1] == 1 || digits[i + 1] == 0 ? digitWords[digits[i]] : altWords[digits[i]]);
+                                    text = text + " " + (i % 3 == 0 ? scaleWords[i] : scaleWords[i % 3]);
                                     continue;
                                 }
                                 // A unit 5 after non-zero tens reads "lăm" (15, "mười lăm").
-                                if (((iArray[i] == 5) && (iArray[i + 1] != 0)))
+                                if (digits[i] == 5 && digits[i + 1] != 0)
                                 {
-                                    str2 = str2 + " " + strArray2[iArray[i]];
-                                    str2 = str2 + " " + (((i % 3) == 0) ? strArray3[i] : strArray3[i % 3]);
+                                    text = text + " " + altWords[digits[i]];
+                                    text = text + " " + (i % 3 == 0 ? scaleWords[i] : scaleWords[i % 3]);
                                     continue;
                                 }
                             }
@@ -160,28 +160,25 @@ namespace dev_kiots
                     }
                     // Words after the first are joined by ", ". Commas after lẻ, mươi, trăm and
                     // mười are removed before the first letter is capitalised.
-                    str2 = str2 + ((str2 == "") ? " " : ", ") + strArray[iArray[i]];
-                    str2 = str2 + " " + (((i % 3) == 0) ? strArray3[i] : strArray3[i % 3]);
+                    text = text + (text == "" ? " " : ", ") + digitWords[digits[i]];
+                    text = text + " " + (i % 3 == 0 ? scaleWords[i] : scaleWords[i % 3]);
                 }
 
                 // An empty scale word leaves a trailing space, so no extra space goes before
                 // "đồng".
-                if (str2[str2.Length - 1] != ' ')
-                    str2 += " đồng";
+                if (text[text.Length - 1] != ' ')
+                    text += " đồng";
                 else
-                    str2 += "đồng";
-                str2 = str2.Replace("lẻ,", "lẻ").Replace("mươi,", "mươi").Replace("trăm,", "trăm").Replace("mười,", "mười");
+                    text += "đồng";
+                text = text.Replace("lẻ,", "lẻ").Replace("mươi,", "mươi").Replace("trăm,", "trăm").Replace("mười,", "mười");
                 // The text starts with a space, so upper-casing two characters capitalises the
                 // first letter.
-                if (str2.Length > 2)
+                if (text.Length > 2)
                 {
-                    string strTmp = str2.Substring(0, 2);
-                    strTmp = strTmp.ToUpper();
-                    str2 = str2.Substring(2);
-                    str2 = strTmp + str2;
+                    text = text.Substring(0, 2).ToUpper() + text.Substring(2);
                 }
 
-                return str + str2.Trim();
+                return sign + text.Trim();
             }
             catch
             {
