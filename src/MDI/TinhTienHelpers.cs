@@ -19,7 +19,7 @@ namespace dev_kiots.MDI
         {
             var list = new List<GioHangVM>();
             // Ordinals are looked up once so the loop reads cells by position.
-            int idThucDonCol = datatableHoaDon.Columns["ID"].Ordinal;
+            int idCol = datatableHoaDon.Columns["ID"].Ordinal;
             int slCol = datatableHoaDon.Columns["SoLuong"].Ordinal;
             int idMonCol = datatableHoaDon.Columns["IDMon"].Ordinal;
             int donGiaCol = datatableHoaDon.Columns["DonGia"].Ordinal;
@@ -27,18 +27,13 @@ namespace dev_kiots.MDI
             int thanhTienCol = datatableHoaDon.Columns["ThanhTien"].Ordinal;
             for (int i = 0; i < datatableHoaDon.Rows.Count; i++)
             {
-                var idMonCot = datatableHoaDon.Rows[i].Field<int>(idMonCol);
-                var tt_cot = datatableHoaDon.Rows[i].Field<int>(idThucDonCol);
-                var sl_cot = datatableHoaDon.Rows[i].Field<int>(slCol);
-                var tenmon_cot = datatableHoaDon.Rows[i].Field<string>(tenMonCol);
-                var gia_cot = datatableHoaDon.Rows[i].Field<int>(donGiaCol);
                 list.Add(new GioHangVM
                 {
-                    IDSP = idMonCot,
-                    STT = tt_cot,
-                    SL = sl_cot,
-                    TenMon = tenmon_cot,
-                    GiaBan = gia_cot
+                    IDSP = datatableHoaDon.Rows[i].Field<int>(idMonCol),
+                    STT = datatableHoaDon.Rows[i].Field<int>(idCol),
+                    SL = datatableHoaDon.Rows[i].Field<int>(slCol),
+                    TenMon = datatableHoaDon.Rows[i].Field<string>(tenMonCol),
+                    GiaBan = datatableHoaDon.Rows[i].Field<int>(donGiaCol)
                 });
             }
             return list;
