@@ -73,8 +73,8 @@ namespace dev_kiots.Model
                 {
                     // Integer maths, multiplying first and truncating, so 25500 at 15% gives 25500
                     // - 3825 = 21675, and 19999 at 10% gives 19999 - 1999 = 18000.
-                    var giamgia = gia - (gia * ptgiamgia / 100);//gia moi
-                    var text = string.Format("{0}% còn {1} từ {2} đến {3}", ptgiamgia, myNum.ToMoneyCulture2(giamgia), Etxs.XuatDate(tu.Value), Etxs.XuatDate(den.Value));
+                    var giamoi = gia - (gia * ptgiamgia / 100);
+                    var text = string.Format("{0}% còn {1} từ {2} đến {3}", ptgiamgia, myNum.ToMoneyCulture2(giamoi), Etxs.XuatDate(tu.Value), Etxs.XuatDate(den.Value));
                     return Tuple.Create(text, true);
                 }
                 else
@@ -96,13 +96,11 @@ namespace dev_kiots.Model
         {
             if (td.Anh != null)
             {
-                var ms = new MemoryStream(td.Anh);
-                return Image.FromStream(ms);
+                return Image.FromStream(new MemoryStream(td.Anh));
             }
             else if (td.DanhMuc.Anh != null)
             {
-                var ms = new MemoryStream(td.DanhMuc.Anh);
-                return Image.FromStream(ms);
+                return Image.FromStream(new MemoryStream(td.DanhMuc.Anh));
             }
             else
             {
@@ -110,12 +108,11 @@ namespace dev_kiots.Model
                 return new Bitmap(Properties.Resources.cup);
             }
         }
-        public static Image LayAnhMacDinh(dev_kiots.DanhMuc td)
+        public static Image LayAnhMacDinh(dev_kiots.DanhMuc dm)
         {
-            if (td.Anh != null)
+            if (dm.Anh != null)
             {
-                var ms = new MemoryStream(td.Anh);
-                return Image.FromStream(ms);
+                return Image.FromStream(new MemoryStream(dm.Anh));
             }   
             else
             {
