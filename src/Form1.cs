@@ -2,10 +2,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using System;
 using System.Threading;
-using System.Transactions;
-using System.Management;
-using System.Net.NetworkInformation; // to use NetworkInterface
-using System.Data.SqlClient;
 using System.Globalization;
 using System.Windows.Forms;
 using dev_kiots.MDI;
@@ -87,7 +83,7 @@ namespace dev_kiots
          
             // Culture is set after the title and caption are built, so only text formatted from
             // here on uses vi-VN rules.
-            System.Globalization.CultureInfo cul = new System.Globalization.CultureInfo("vi-VN");
+            CultureInfo cul = new CultureInfo("vi-VN");
             Thread.CurrentThread.CurrentCulture = cul;
             Thread.CurrentThread.CurrentUICulture = cul;
           // Only the exact, case-sensitive employee code "admin" unlocks staff management; any
